@@ -327,11 +327,10 @@ public class MapManagerR
 	{
 		// Destroy only takes effect at the end of the frame, so these objects can still be found
 		// until then.
-		GameObject[] array = GameObject.FindGameObjectsWithTag("MAP");
-		for (int i = 0; i < array.Length; i++)
+		GameObject[] mapObjects = GameObject.FindGameObjectsWithTag("MAP");
+		for (int i = 0; i < mapObjects.Length; i++)
 		{
-			GameObject gameObject = array[i];
-			UnityEngine.Object.Destroy(gameObject.gameObject);
+			UnityEngine.Object.Destroy(mapObjects[i]);
 		}
 	}
 

@@ -27,14 +27,6 @@ namespace UnityEngine
 			GameObject.scene.Add(this);
 		}
 
-		public GameObject gameObject
-		{
-			get
-			{
-				return this;
-			}
-		}
-
 		public static GameObject[] FindGameObjectsWithTag(string tag)
 		{
 			return GameObject.scene.FindAll((GameObject o) => o.tag == tag).ToArray();
