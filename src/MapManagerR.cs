@@ -360,7 +360,6 @@ public class MapManagerR
 	{
 		// Levels repeat every ten: level 1 and level 11 both read mapMaping[0] and give 10. Level
 		// 0 or below gives a negative remainder and throws.
-		int num = (level - 1) % 10;
-		return this.mapMaping[num] + 1;
+		return this.mapMaping[(level - 1) % this.mapMaping.Length] + 1;
 	}
 }
