@@ -8,7 +8,7 @@ public class MapManagerR
 
 	public MapR curUnlockMap;
 
-	private int curMapIndex1 = 3;
+	private int curMapIndexValue = 3;
 
 	public ArrayList maps = new ArrayList();
 
@@ -222,11 +222,11 @@ public class MapManagerR
 	{
 		get
 		{
-			return this.curMapIndex1;
+			return this.curMapIndexValue;
 		}
 		set
 		{
-			this.curMapIndex1 = value;
+			this.curMapIndexValue = value;
 		}
 	}
 
